@@ -3,11 +3,7 @@ using System.Windows.Controls;
 using IntegrationTool.SDK;
 using System.Windows.Threading;
 using IntegrationTool.SDK.Database;
-using IntegrationTool.SDK.Generic;
-using IntegrationTool.SDK.Helpers;
-using IntegrationTool.SDK.Logging;
 using IntegrationTool.SDK.Module.ModuleAttributes;
-using IntegrationTool.SDK.Module.ModuleHelper;
 using Microsoft.Win32;
 
 namespace IntegrationTool.Module.ConnectToEventlog

@@ -4,7 +4,6 @@ using System.Windows.Controls;
 using IntegrationTool.SDK;
 using IntegrationTool.SDK.Database;
 using IntegrationTool.SDK.Module.ModuleAttributes;
-using IntegrationTool.SDK.Module.ModuleHelper;
 
 namespace IntegrationTool.Module.ConnectToEventlog
 {

@@ -34,4 +34,11 @@ namespace IntegrationTool.Module.LoadFromTextFile
             set { loadType = value; }
         }
     }
+
+    /// <summary>
+    /// How a text file is loaded; its zero value is the unset load type.
+    /// </summary>
+    public enum TextFileLoadType
+    {
+    }
 }

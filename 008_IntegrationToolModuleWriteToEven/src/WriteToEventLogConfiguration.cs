@@ -1,5 +1,4 @@
 using IntegrationTool.SDK;
-using IntegrationTool.SDK.Script;
 using IntegrationTool.SDK.Step;
 
 namespace IntegrationTool.Module.WriteToEventLog

@@ -1,0 +1,6 @@
+namespace IntegrationTool.SDK
+{
+    public class ConnectionConfigurationBase : ConfigurationBase
+    {
+    }
+}

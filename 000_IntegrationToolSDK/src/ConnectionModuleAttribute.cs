@@ -1,0 +1,6 @@
+namespace IntegrationTool.SDK.Module.ModuleAttributes
+{
+    public class ConnectionModuleAttribute : ModuleAttribute
+    {
+    }
+}

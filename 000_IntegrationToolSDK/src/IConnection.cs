@@ -1,0 +1,7 @@
+namespace IntegrationTool.SDK
+{
+    public interface IConnection
+    {
+        object GetConnection();
+    }
+}

@@ -1,0 +1,6 @@
+namespace IntegrationTool.SDK.Database
+{
+    public interface IDatabaseInterface
+    {
+    }
+}

@@ -1,0 +1,4 @@
+namespace IntegrationTool.SDK
+{
+    public delegate void ReportProgressMethod();
+}

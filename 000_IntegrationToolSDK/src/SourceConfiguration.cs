@@ -1,0 +1,6 @@
+namespace IntegrationTool.SDK.ConfigurationsBase
+{
+    public class SourceConfiguration : ConfigurationBase
+    {
+    }
+}
