@@ -14,12 +14,12 @@ namespace IntegrationTool.Module.ConnectToEventlog
     public partial class ConfigurationWindow : UserControl
     {
         /// <summary>
-        /// The configuration argument is accepted but never read; the panel has no controls, so
-        /// there is nothing to bind it to.
+        /// The panel's Source and LogName boxes are bound to the configuration passed in.
         /// </summary>
         public ConfigurationWindow(ConnectToEventlogConfiguration connectToEventlogConfiguration)
         {
             InitializeComponent();
+            DataContext = connectToEventlogConfiguration;
         }
     }
 }
