@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Net.Mail;
@@ -51,7 +52,7 @@ namespace IntegrationTool.Example
             return type.GetCustomAttribute<ModuleAttribute>();
         }
 
-        private static object Run(string name, System.Collections.Generic.IEnumerable<string> settings)
+        private static object Run(string name, IEnumerable<string> settings)
         {
             var moduleType = Modules.FirstOrDefault(type => AttributeOf(type).Name == name);
             if (moduleType == null)
