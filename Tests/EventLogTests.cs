@@ -41,6 +41,9 @@ namespace IntegrationTool.Tests
         {
             Assert.Equal(new[] { "Nightly", "Integration" }, Connect("Nightly", "Integration").GetConnection());
             Assert.Equal("Integration", EventLog.LogNameFromSourceName("Nightly", "."));
+
+            Connect("Weekly", "Integration").GetConnection();
+            Assert.Equal("Integration", EventLog.LogNameFromSourceName("Weekly", "."));
         }
 
         [Fact]

@@ -44,10 +44,9 @@ namespace IntegrationTool.Module.ConnectToEventlog
 
         public object GetConnection()
         {
-            // Registration runs only when neither the source nor the log exists; if either one
-            // exists, nothing is created, even when the source is registered under a different
-            // log.
-            if (!(System.Diagnostics.EventLog.SourceExists(Configuration.Source) || System.Diagnostics.EventLog.Exists(Configuration.LogName)))
+            // Registration runs whenever the source does not exist, also into a log that exists
+            // already; a source registered under a different log is left as it is.
+            if (!System.Diagnostics.EventLog.SourceExists(Configuration.Source))
             {
                 // Creating an event source writes to the registry and normally needs administrator
                 // rights; failures are not caught here.
