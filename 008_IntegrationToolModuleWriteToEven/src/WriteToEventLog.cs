@@ -32,15 +32,17 @@ namespace IntegrationTool.Module.WriteToEventLog
             // The connection must return a string array with the event source at index 0 and the
             // log name at index 1.
             string[] parameters = connection.GetConnection() as string[];
-            EventLog eventLog = new EventLog();
-            eventLog.Source = parameters[0];
-            eventLog.Log = parameters[1];
-            // The level is converted by member name, not by number. EventLogEntryType uses
-            // Information = 4, Warning = 2 and Error = 1, so a numeric cast would pick the wrong
-            // level.
-            EventLogEntryType type =
-                (EventLogEntryType) Enum.Parse(typeof(EventLogEntryType), Configuration.Level.ToString());
-            eventLog.WriteEntry(Configuration.Message, type);
+            using (EventLog eventLog = new EventLog())
+            {
+                eventLog.Source = parameters[0];
+                eventLog.Log = parameters[1];
+                // The level is converted by member name, not by number. EventLogEntryType uses
+                // Information = 4, Warning = 2 and Error = 1, so a numeric cast would pick the wrong
+                // level.
+                EventLogEntryType type =
+                    (EventLogEntryType) Enum.Parse(typeof(EventLogEntryType), Configuration.Level.ToString());
+                eventLog.WriteEntry(Configuration.Message, type);
+            }
         }
     }
 }
