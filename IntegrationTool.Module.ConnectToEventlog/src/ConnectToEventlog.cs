@@ -38,8 +38,7 @@ namespace IntegrationTool.Module.ConnectToEventlog
         /// <returns>Configuration windows as object.</returns>
         public UserControl RenderConfigurationWindow(ConfigurationBase configurationBase, IDatastore dataObject)
         {
-            var page = new ConfigurationWindow((ConnectToEventlogConfiguration)configurationBase);
-            return page;
+            return new ConfigurationWindow((ConnectToEventlogConfiguration)configurationBase);
         }
 
         public object GetConnection()

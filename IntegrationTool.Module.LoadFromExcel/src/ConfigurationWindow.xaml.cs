@@ -19,7 +19,7 @@ namespace IntegrationTool.Module.LoadFromExcel
         /// </summary>
         public void ConnectionChanged(IConnection connection)
         {
-            var conn = connection.GetConnection();
+            connection.GetConnection();
         }
     }
 }

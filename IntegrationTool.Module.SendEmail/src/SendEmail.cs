@@ -26,9 +26,7 @@ namespace IntegrationTool.Module.SendEmail
 
         public UserControl RenderConfigurationWindow(ConfigurationBase configurationBase, IDatastore dataObject)
         {
-            var configurationWindow = new ConfigurationWindow((SendEmailConfiguration)configurationBase);
-
-            return configurationWindow;
+            return new ConfigurationWindow((SendEmailConfiguration)configurationBase);
         }
 
         public void Execute(IConnection connection, IDatabaseInterface databaseInterface, ReportProgressMethod reportProgress)

@@ -22,8 +22,7 @@ namespace IntegrationTool.Module.WriteToEventLog
 
         public UserControl RenderConfigurationWindow(ConfigurationBase configurationBase, IDatastore dataObject)
         {
-            var cfg = new ConfigurationWindow((WriteToEventLogConfiguration) configurationBase);
-            return cfg;
+            return new ConfigurationWindow((WriteToEventLogConfiguration) configurationBase);
         }
 
         public void Execute(IConnection connection, IDatabaseInterface databaseInterface,
